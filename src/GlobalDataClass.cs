@@ -1,0 +1,10 @@
+namespace Touch_This
+{
+    public class globalDataClass
+    {
+        public globalDataClass()
+        {
+        }
+    }
+    
+}
