@@ -30,6 +30,7 @@ namespace Touch_This.Views
         {
             InitializeComponent();
             this.Loaded += gamePage_1__Loaded;
+            gameTimer.Tick += gameTimer_Tick;
 
         }
         private void gamePage_1__Loaded(object sender, RoutedEventArgs e)
@@ -42,10 +43,6 @@ namespace Touch_This.Views
             // Ticks every 100 ms; this sets how often the clock text refreshes and how soon a
             // popped ball is noticed and replaced.
             gameTimer.Interval = new TimeSpan(0, 0, 0, 0, 100);
-
-            // Subscribed in Loaded, so each time the page loads again another handler is added and
-            // a single tick would run the game logic more than once.
-            gameTimer.Tick += gameTimer_Tick;
         }
         /// <summary>
         /// The back key is consumed in a fixed priority: first close the score overlay, then toggle
