@@ -27,6 +27,7 @@ namespace System.Windows
 
         public UIElement RootVisual { get; set; }
 
+        // Nothing raises it here: an exception in a handler ends the host.
         public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException { add { } remove { } }
 
         public static void LoadComponent(object component, Uri resourceLocator)

@@ -1,4 +1,5 @@
-// Stand-in for the phone's touch screen, back key and screen. One command a line:
+// Stand-in for the phone's Silverlight runtime: the device, i.e. the touch screen, the back key and the
+// screen. One command a line:
 //   tap T | enter T | leave T | move T [N] | type T TEXT | back | wait MS | show | quit
 // T is an x:Name, else the Text of a TextBlock or the Content of a Button; open popups are searched
 // before the page, and only what the player can see is touched.

@@ -1,5 +1,5 @@
-// Stand-in for the phone's isolated storage settings: the app's values kept in a file beside the program,
-// written on every change, so they survive a restart of the app.
+// Stand-in for the phone's Silverlight runtime: isolated storage settings, the app's values kept in a file
+// beside the program and written on every change, so they survive a restart of the app.
 using System;
 using System.Collections.Generic;
 using System.IO;

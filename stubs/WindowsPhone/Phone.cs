@@ -14,18 +14,10 @@ namespace System.Windows.Navigation
 {
     public class NavigationEventArgs : EventArgs
     {
-        public NavigationEventArgs(object content, Uri uri) { Content = content; Uri = uri; }
-
-        public object Content { get; }
-
-        public Uri Uri { get; }
     }
 
     public class NavigationFailedEventArgs : EventArgs
     {
-        public NavigationFailedEventArgs(Uri uri) { Uri = uri; }
-
-        public Uri Uri { get; }
     }
 
     public class NavigationService
@@ -60,7 +52,7 @@ namespace Microsoft.Phone.Controls
             var type = XamlReader.ClassOf(source);
             if (type == null)
             {
-                NavigationFailed?.Invoke(this, new NavigationFailedEventArgs(source));
+                NavigationFailed?.Invoke(this, new NavigationFailedEventArgs());
                 return false;
             }
             if (Content is PhoneApplicationPage page)
@@ -94,7 +86,7 @@ namespace Microsoft.Phone.Controls
             Content = page;
             current = uri;
             Device.Out.WriteLine("page " + uri.OriginalString);
-            Navigated?.Invoke(this, new NavigationEventArgs(page, uri));
+            Navigated?.Invoke(this, new NavigationEventArgs());
             page.RaiseLoaded();
         }
     }
