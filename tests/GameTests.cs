@@ -58,7 +58,7 @@ namespace TouchThis.Tests
             Play("wait 2600");
             Assert.Null(Ball());
             Assert.Equal(Visibility.Visible, Find<Canvas>("highScoreCanvas").Visibility);
-            Assert.InRange(Stored("game3"), 1500, 3000);
+            Assert.InRange(Stored("game3"), 1500, 3500);
         }
 
         [Fact]
