@@ -1,5 +1,4 @@
 using System;
-using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -12,8 +11,6 @@ namespace TouchThis.Tests
 {
     public class GameTests : PhoneTest
     {
-        private static int Stored(string game) => (int)IsolatedStorageSettings.ApplicationSettings[game];
-
         private static string Text(string name) => Find<TextBlock>(name).Text;
 
         private static gameBall Ball() => Find<Canvas>("LayoutRoot").Children.OfType<gameBall>().SingleOrDefault();
@@ -26,8 +23,8 @@ namespace TouchThis.Tests
             Assert.True(Canvas.GetLeft(ball) != 163 || Canvas.GetTop(ball) != 226);
 
             var screen = Play("leave flyEllipse", "wait 400", "show");
-            Assert.InRange(Stored("game1"), 600, 1500);
-            Assert.Contains("TextBlock scoretextBlock \"" + hsClass.convertTimeSpanToString(TimeSpan.FromMilliseconds(Stored("game1"))) + "\" Visible", screen);
+            Assert.InRange(hsClass.getHighScore("game1"), 600, 1500);
+            Assert.Contains("TextBlock scoretextBlock \"" + hsClass.convertTimeSpanToString(TimeSpan.FromMilliseconds(hsClass.getHighScore("game1"))) + "\" Visible", screen);
             Assert.NotEqual("0:00:00", Text("HighScoreTextBlock"));
 
             Play("back", "wait 500");
@@ -40,7 +37,7 @@ namespace TouchThis.Tests
         public void GameOneStillFingerEndsRoundInFourthSecond()
         {
             Play("tap close", "wait 400", "tap button1", "enter flyEllipse", "move flyEllipse 5", "wait 4300");
-            Assert.InRange(Stored("game1"), 3000, 3999);
+            Assert.InRange(hsClass.getHighScore("game1"), 3000, 3999);
             Assert.Equal(Visibility.Visible, Find<Canvas>("highScoreCanvas").Visibility);
         }
 
@@ -58,7 +55,7 @@ namespace TouchThis.Tests
             Play("wait 2600");
             Assert.Null(Ball());
             Assert.Equal(Visibility.Visible, Find<Canvas>("highScoreCanvas").Visibility);
-            Assert.InRange(Stored("game3"), 1500, 3500);
+            Assert.InRange(hsClass.getHighScore("game3"), 1500, 3500);
         }
 
         [Fact]
@@ -104,7 +101,7 @@ namespace TouchThis.Tests
         {
             Play("tap close", "wait 400", "tap button1", "enter flyEllipse", "move flyEllipse 20", "wait 300", "leave flyEllipse");
             hsClass.setHSName("Ann");
-            var best = hsClass.convertTimeSpanToString(TimeSpan.FromMilliseconds(Stored("game1")));
+            var best = hsClass.convertTimeSpanToString(TimeSpan.FromMilliseconds(hsClass.getHighScore("game1")));
             Play("quit");
 
             PhoneHost.Program.Start();
