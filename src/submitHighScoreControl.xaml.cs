@@ -39,7 +39,7 @@ namespace Touch_This
 
                     try
                     {
-                        if (args.Error == null || args.Result == "" || args.Result == null)
+                        if (args.Error == null && args.Result != "" && args.Result != null)
                         {
                             string[] allTopFive = args.Result.Split(';');
                             List<displayScores> scoresList = new List<displayScores>();
@@ -55,9 +55,12 @@ namespace Touch_This
                             highScoreListBox.ItemsSource = scoresList;
                             ratingTextBlock.Text = string.Format("Global Ranking {0}", allTopFive[0]);
                         }
+                        else
+                            submitButton.IsEnabled = true;
                     }
                     catch
                     {
+                        submitButton.IsEnabled = true;
                     }
 
 

@@ -25,12 +25,24 @@ namespace TouchThis.Tests
             var screen = Play("leave flyEllipse", "wait 400", "show");
             Assert.InRange(hsClass.getHighScore("game1"), 600, 1500);
             Assert.Contains("TextBlock scoretextBlock \"" + hsClass.convertTimeSpanToString(TimeSpan.FromMilliseconds(hsClass.getHighScore("game1"))) + "\" Visible", screen);
-            Assert.NotEqual("0:00:00", Text("HighScoreTextBlock"));
+            Assert.NotEqual("0:00:000", Text("HighScoreTextBlock"));
 
             Play("back", "wait 500");
             Assert.Equal(Visibility.Collapsed, Find<Canvas>("highScoreCanvas").Visibility);
             Assert.Equal(Visibility.Visible, Find<TextBlock>("startText").Visibility);
             Assert.Equal((163.0, 226.0), (Canvas.GetLeft(ball), Canvas.GetTop(ball)));
+        }
+
+        [Fact]
+        public void GameOneBackDuringRoundLeavesPageWithBallStopped()
+        {
+            Play("tap close", "wait 400", "tap button1", "enter flyEllipse", "move flyEllipse 20", "wait 300");
+            var ball = Find<Ellipse>("flyEllipse");
+            Assert.Contains("page /MainPage.xaml", Play("back", "wait 100"));
+            var place = (Canvas.GetLeft(ball), Canvas.GetTop(ball));
+
+            Play("wait 300");
+            Assert.Equal(place, (Canvas.GetLeft(ball), Canvas.GetTop(ball)));
         }
 
         [Fact]
@@ -92,7 +104,7 @@ namespace TouchThis.Tests
             hsClass.updateHighScore(7000, "game1");
             Assert.Equal(7000, hsClass.getHighScore("game1"));
 
-            Assert.Equal("1:05:07", hsClass.convertTimeSpanToString(new TimeSpan(0, 0, 1, 5, 7)));
+            Assert.Equal("1:05:007", hsClass.convertTimeSpanToString(new TimeSpan(0, 0, 1, 5, 7)));
             Assert.Equal("0:12:345", hsClass.convertTimeSpanToString(new TimeSpan(0, 0, 0, 12, 345)));
         }
 

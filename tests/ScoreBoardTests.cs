@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Net.Sockets;
 using System.Windows;
 using System.Windows.Controls;
 using Touch_This.Views;
@@ -16,12 +17,18 @@ namespace TouchThis.Tests
         [Fact]
         public void SubmitShowsGlobalRankingAndTopListAndRemembersName()
         {
-            // The app keeps its URL; the proxy points it at the score server stand-in on this machine.
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ScoreServer.Program.Start(0));
+            // A port that nothing listens on: the submit fails and Submit can be tapped again.
+            var closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            closed.Stop();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port);
             Play("tap close", "wait 400", "tap button1");
             PlayRound();
+            Assert.Contains("TextBlock ratingTextBlock \"\" Visible", Play("type submitterTextBox Ann", "tap submitButton", "wait 1000", "show"));
 
-            var screen = Play("type submitterTextBox Ann", "tap submitButton", "wait 1500", "show");
+            // The app keeps its URL; the proxy points it at the score server stand-in on this machine.
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ScoreServer.Program.Start(0));
+            var screen = Play("tap submitButton", "wait 1500", "show");
             var time = hsClass.convertTimeSpanToString(TimeSpan.FromMilliseconds(hsClass.getHighScore("game1")));
             Assert.Contains("TextBlock ratingTextBlock \"Global Ranking 1\" Visible", screen);
             Assert.Contains("holder=Ann score=" + time + " rank=1", screen);

@@ -36,7 +36,11 @@ namespace Touch_This.Views
         {
             InitializeComponent();
             this.Loaded += new RoutedEventHandler(gamePage_1__Loaded);
+            gameTimer.Tick += new EventHandler(gameTimer_Tick);
+            gameTimerForLeft.Tick += new EventHandler(gameTimerForLeft_Tick);
+            gameTimerForTop.Tick += new EventHandler(gameTimerForTop_Tick);
 
+            this.MouseMove += new MouseEventHandler(gamePage_1__MouseMove);
             
         }
 
@@ -50,11 +54,6 @@ namespace Touch_This.Views
             gameTimerForLeft.Interval = new TimeSpan(0, 0, 0, 0, 2);
             gameTimerForTop.Interval = new TimeSpan(0, 0, 0, 0, 1);
             gameTimer.Interval = new TimeSpan(0, 0, 0, 0, 100);
-            gameTimer.Tick += new EventHandler(gameTimer_Tick);
-            gameTimerForLeft.Tick += new EventHandler(gameTimerForLeft_Tick);
-            gameTimerForTop.Tick += new EventHandler(gameTimerForTop_Tick);
-
-            this.MouseMove += new MouseEventHandler(gamePage_1__MouseMove);
         }
 
         private void gamePage_1__MouseMove(object sender, MouseEventArgs e)
@@ -69,6 +68,8 @@ namespace Touch_This.Views
                 e.Cancel = true;
                 gameOneHighScoreHide.Begin();
             }
+            else
+                resetGame();
         }
 
         private void resetGame()

@@ -78,7 +78,7 @@ namespace Touch_This.Views
 
                 seconds = (time.Seconds.ToString().Length != 1) ? time.Seconds.ToString() : "0" + time.Seconds.ToString();
 
-                mills=(time.Milliseconds.ToString().Length != 1) ? time.Milliseconds.ToString() : "0" +time.Milliseconds.ToString();
+                mills = time.Milliseconds.ToString("000");
 
                 return string.Format("{0}:{1}:{2}", minutes, seconds, mills);
             }
@@ -113,7 +113,7 @@ namespace Touch_This.Views
 
                 seconds = (time.Seconds.ToString().Length != 1) ? time.Seconds.ToString() : "0" + time.Seconds.ToString();
 
-                mills = (time.Milliseconds.ToString().Length != 1) ? time.Milliseconds.ToString() : "0" + time.Milliseconds.ToString();
+                mills = time.Milliseconds.ToString("000");
 
                 this.score = string.Format("{0}:{1}:{2}", minutes, seconds, mills);
             }
