@@ -9,17 +9,17 @@ namespace Touch_This.UI_Items
     {
         private Storyboard popBall;
         private int maxSize;
-        private int duratiation;
+        private int duration;
 
         public bool completedPop = false;
         public bool tapped = false;
         
-        public gameBall(int maxSize,int duratiation)
+        public gameBall(int maxSize,int duration)
         {
             InitializeComponent();
             
             this.maxSize = maxSize;
-            this.duratiation = duratiation;
+            this.duration = duration;
 
             this.Height = 0;
             this.Width = 0;
@@ -34,39 +34,39 @@ namespace Touch_This.UI_Items
             Canvas.SetLeft(this, posGenerator.Next(maxSize / 2, 480 - maxSize / 2));
             Canvas.SetTop(this, posGenerator.Next(maxSize / 2, 800 - maxSize / 2));
 
-            Duration DEfaultDuration = new Duration(TimeSpan.FromMilliseconds(duratiation/2));
+            Duration halfDuration = new Duration(TimeSpan.FromMilliseconds(duration/2));
                        
             popBall = new Storyboard();
             DoubleAnimation widthAnim = new DoubleAnimation();
             widthAnim.AutoReverse = true;
             widthAnim.From = 0;
             widthAnim.To = maxSize;
-            widthAnim.Duration = DEfaultDuration;
+            widthAnim.Duration = halfDuration;
 
             DoubleAnimation heightAnim = new DoubleAnimation();
             heightAnim.AutoReverse = true;
             heightAnim.From = 0;
             heightAnim.To = maxSize;
-            heightAnim.Duration = DEfaultDuration;
+            heightAnim.Duration = halfDuration;
 
 
             DoubleAnimation CanvasLeft = new DoubleAnimation();
             CanvasLeft.AutoReverse = true;
             CanvasLeft.From = Canvas.GetLeft(this);
             CanvasLeft.To = Canvas.GetLeft(this) - maxSize / 2;
-            CanvasLeft.Duration = DEfaultDuration;
+            CanvasLeft.Duration = halfDuration;
 
             DoubleAnimation CanvasTop = new DoubleAnimation();
             CanvasTop.AutoReverse = true;
             CanvasTop.From = Canvas.GetTop(this);
             CanvasTop.To = Canvas.GetTop(this) - maxSize/2;
-            CanvasTop.Duration = DEfaultDuration;
+            CanvasTop.Duration = halfDuration;
 
 
             Storyboard.SetTarget(widthAnim, this);
             Storyboard.SetTarget(heightAnim, this);
-            Storyboard.SetTargetProperty(widthAnim, new PropertyPath("Height"));
-            Storyboard.SetTargetProperty(heightAnim, new PropertyPath("Width"));
+            Storyboard.SetTargetProperty(widthAnim, new PropertyPath("Width"));
+            Storyboard.SetTargetProperty(heightAnim, new PropertyPath("Height"));
 
 
             Storyboard.SetTarget(CanvasLeft, this);
@@ -95,9 +95,9 @@ namespace Touch_This.UI_Items
             popBall.Begin();
         }
 
-        public void finishBall(bool p)
+        public void finishBall(bool wasTapped)
         {
-            tapped = p;
+            tapped = wasTapped;
             completedPop = true;
         }
 
