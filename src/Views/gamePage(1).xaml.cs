@@ -23,7 +23,7 @@ namespace Touch_This.Views
         int randomiser = 300;
         int lowSpeed, highSpeed;
 
-        bool stared = false;
+        bool started = false;
         bool isInHighScore = false;
 
         DateTime startedGameTime;
@@ -86,7 +86,7 @@ namespace Touch_This.Views
             top = 226;
             left = 163;
 
-            stared = false;
+            started = false;
             moves = 0;
         }
 
@@ -234,7 +234,7 @@ namespace Touch_This.Views
 
         private void flyEllipse_MouseEnter(object sender, MouseEventArgs e)
         {
-            if (!stared && !isInHighScore)
+            if (!started && !isInHighScore)
             {
                 startText.Visibility = Visibility.Collapsed;
                 gameTimer.Start();
@@ -243,7 +243,7 @@ namespace Touch_This.Views
 
                 startedGameTime = DateTime.Now;
 
-                stared = true;
+                started = true;
                 moves = 0;
             }
         }
@@ -252,7 +252,7 @@ namespace Touch_This.Views
 
         private void flyEllipse_MouseLeave(object sender, MouseEventArgs e)
         {
-            if (stared && !isInHighScore)
+            if (started && !isInHighScore)
             {
                 TimeSpan ts = (DateTime.Now - startedGameTime);
 
@@ -262,7 +262,7 @@ namespace Touch_This.Views
 
                 hsClass.updateHighScore((int)ts.TotalMilliseconds, "game1");
 
-                stared = false;
+                started = false;
 
                 submitHighScore(ts);
             }
@@ -300,7 +300,7 @@ namespace Touch_This.Views
                 isInHighScore = false;
                 resetGame();
                 highScoreCanvas.Children.Clear();
-                stared = false;
+                started = false;
             }
             catch
             {

@@ -14,7 +14,7 @@ namespace Touch_This.Views
     {
         private DispatcherTimer gameTimer = new DispatcherTimer();
 
-        private Boolean stared;
+        private Boolean started;
         private Boolean isInHighScore;
 
 
@@ -56,13 +56,13 @@ namespace Touch_This.Views
                 gameOneHighScoreHide.Begin();
                 isInHighScore = false;
             }
-            else if (stared && !isPaused)
+            else if (started && !isPaused)
             {
                 e.Cancel = true;
                 pauseGame(true);
 
             }
-            else if (stared && isPaused)
+            else if (started && isPaused)
             {
                 e.Cancel = true;
                 pauseGame(false);
@@ -108,7 +108,7 @@ namespace Touch_This.Views
         private void startGame()
         {
             startEllipse.Visibility = Visibility.Collapsed;
-            stared = true;
+            started = true;
             startedGameTime = DateTime.Now;
             gameTimer.Start();
         }
@@ -123,7 +123,7 @@ namespace Touch_This.Views
             currentBall = null;
 
             gameTimer.Stop();
-            stared = false;
+            started = false;
             isPaused = false;
             startEllipse.Visibility = Visibility.Visible;
             pausedBorder.Visibility = Visibility.Collapsed;
@@ -358,7 +358,7 @@ namespace Touch_This.Views
                 isInHighScore = false;
                 resetGame();
                 highScoreCanvas.Children.Clear();
-                stared = false;
+                started = false;
             }
             catch { }
         }
