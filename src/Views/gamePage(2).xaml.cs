@@ -29,11 +29,11 @@ namespace Touch_This.Views
         public gamePage_2_()
         {
             InitializeComponent();
-            this.Loaded += gamePage_1__Loaded;
+            this.Loaded += gamePage_2__Loaded;
             gameTimer.Tick += gameTimer_Tick;
 
         }
-        private void gamePage_1__Loaded(object sender, RoutedEventArgs e)
+        private void gamePage_2__Loaded(object sender, RoutedEventArgs e)
         {
             // The stored best is read back as whole milliseconds under the "game3" key, the same
             // key the tick handler writes with, so both must change together.
@@ -178,7 +178,7 @@ namespace Touch_This.Views
                     makeNew = false;
             }
 
-            int thisAnimNum = 0;
+            int ballSize = 0;
             if (thisTime > highScore)
             {
                 highScore = thisTime;
@@ -205,72 +205,72 @@ namespace Touch_This.Views
                             case (8):
                             case (9):
                             case (10):
-                                thisAnimNum = ran.Next(150, 200);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(1500, 2000));
+                                ballSize = ran.Next(150, 200);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(1500, 2000));
                                 break;
                             case (11):
                             case (12):
                             case (13):
                             case (14):
                             case (15):
-                                thisAnimNum = ran.Next(120, 180);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(1500, 1600));
+                                ballSize = ran.Next(120, 180);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(1500, 1600));
                                 break;
                             case (16):
                             case (17):
                             case (18):
                             case (19):
                             case (20):
-                                thisAnimNum = ran.Next(120, 150);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(1200, 1600));
+                                ballSize = ran.Next(120, 150);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(1200, 1600));
                                 break;
                             case (21):
                             case (22):
                             case (23):
                             case (24):
                             case (25):
-                                thisAnimNum = ran.Next(100, 150);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(1200, 1300));
+                                ballSize = ran.Next(100, 150);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(1200, 1300));
                                 break;
                             case (26):
                             case (27):
                             case (28):
                             case (29):
                             case (30):
-                                thisAnimNum = ran.Next(90, 150);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(1000, 1300));
+                                ballSize = ran.Next(90, 150);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(1000, 1300));
                                 break;
                             case (31):
                             case (32):
                             case (33):
                             case (34):
                             case (35):
-                                thisAnimNum = ran.Next(90, 130);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(900, 1200));
+                                ballSize = ran.Next(90, 130);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(900, 1200));
                                 break;
                             case (36):
                             case (37):
                             case (38):
                             case (39):
                             case (40):
-                                thisAnimNum = ran.Next(80, 130);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(800, 1200));
+                                ballSize = ran.Next(80, 130);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(800, 1200));
                                 break;
                             case (41):
                             case (42):
                             case (43):
                             case (44):
                             case (45):
-                                thisAnimNum = ran.Next(80, 100);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(800, 1000));
+                                ballSize = ran.Next(80, 100);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(800, 1000));
                                 break;
                             case (46):
                             case (47):
                             case (48):
                             case (49):
                             case (50):
-                                thisAnimNum = ran.Next(60, 90);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(600, 800));
+                                ballSize = ran.Next(60, 90);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(600, 800));
                                 break;
                             case (51):
                             case (52):
@@ -283,15 +283,15 @@ namespace Touch_This.Views
                             case (59):
                             // Seconds never reach 60, so this label never matches.
                             case (60):
-                                thisAnimNum = ran.Next(50, 80);
-                                currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(500, 800));
+                                ballSize = ran.Next(50, 80);
+                                currentBall = new UI_Items.gameBall(ballSize, ran.Next(500, 800));
                                 break;
                         }
                         break;
 
                     default:
-                        thisAnimNum = ran.Next(50, 80);
-                        currentBall = new UI_Items.gameBall(thisAnimNum, ran.Next(500, 800));
+                        ballSize = ran.Next(50, 80);
+                        currentBall = new UI_Items.gameBall(ballSize, ran.Next(500, 800));
                         break;
                 }
 
@@ -337,12 +337,11 @@ namespace Touch_This.Views
                 highScoreCanvas.Children.Clear();
             }
             catch { }
-            var childCollection = highScoreCanvas.Children;
 
             var hs = new submitHighScoreControl(score, 8, gameOneHighScoreHide);
             hs.Height = 700;
             hs.Width = 400;
-            childCollection.Add(hs);
+            highScoreCanvas.Children.Add(hs);
             gameOneHighScoreShow.Begin();
         }
 
