@@ -5,16 +5,16 @@ namespace Touch_This.Views
 {
     public class hsClass
     {
-        public static int getHighScore(string score)
+        public static int getHighScore(string game)
         {
             IsolatedStorageSettings mySettings = IsolatedStorageSettings.ApplicationSettings;
             try
             {
-                return (int)mySettings[score];
+                return (int)mySettings[game];
             }
             catch
             {
-                mySettings.Add(score, 0);
+                mySettings.Add(game, 0);
                 return 0;
             }
 
