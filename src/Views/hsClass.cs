@@ -108,14 +108,7 @@ namespace Touch_This.Views
 
                 TimeSpan time = new TimeSpan(0, 0, 0, 0, number);
 
-                string minutes, seconds, mills;
-                minutes = time.Minutes.ToString();
-
-                seconds = (time.Seconds.ToString().Length != 1) ? time.Seconds.ToString() : "0" + time.Seconds.ToString();
-
-                mills = time.Milliseconds.ToString("000");
-
-                this.score = string.Format("{0}:{1}:{2}", minutes, seconds, mills);
+                this.score = hsClass.convertTimeSpanToString(time);
             }
         }
     }
